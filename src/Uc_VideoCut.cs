@@ -219,7 +219,7 @@ namespace VideoCompress.Client
             dialog.Description = "请选择文件夹路径";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                tbx_videoOutput.Text = dialog.SelectedPath + "\\" + Path.GetFileNameWithoutExtension(tbx_videoInput.Text) + "_output" + Path.GetExtension(tbx_videoInput.Text);
+                tbx_videoOutput.Text = Path.Combine(dialog.SelectedPath, Path.GetFileNameWithoutExtension(tbx_videoInput.Text) + "_output" + Path.GetExtension(tbx_videoInput.Text));
             }
         }
 
