@@ -287,9 +287,10 @@ namespace VideoCompress.Client
             lbl_progress.Text = "0%";
             progressBar.Maximum = 0;
             progressBar.Value = 0;
-            // max is reset to 0 so that SetMaxTime parses the new duration instead of reusing the
-            // previous one.
+            // max is reset to 0 and the log is cleared so that SetMaxTime parses the new duration
+            // instead of reusing the previous one (a cancelled run leaves its log behind).
             max = 0;
+            RunTimeLogs.Logs = string.Empty;
             string cmd = new VideoConfig(Config.FFprobePath, tbx_videoInput.Text.Trim()).VideoTimesCmd;
             if (String.IsNullOrWhiteSpace(cmd))
             {

@@ -35,6 +35,8 @@ namespace VideoCompress.Client
             trackBar.Dock = DockStyle.Fill;
             trackBar.TickStyle = TickStyle.None;
             trackBar.Maximum = 0;
+            trackBar.SmallChange = 1000;
+            trackBar.LargeChange = 5000;
             trackBar.Scroll += trackBar_Scroll;
 
             Panel panelBar = new Panel();

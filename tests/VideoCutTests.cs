@@ -35,7 +35,7 @@ namespace VideoCompress.Client.Tests
         }
 
         [Fact]
-        public void CancelStopsFfmpegAndDeletesThePartialOutput()
+        public void CancelStopsFfmpegDeletesThePartialOutputAndResetsThePanel()
         {
             string input = PanelHost.MakeClip("clip 40s.mp4", 40, "1280x720");
             string output = Path.Combine(Path.GetDirectoryName(input), "cancel out.mp4");
@@ -54,6 +54,13 @@ namespace VideoCompress.Client.Tests
                 Assert.False(File.Exists(output));
                 Assert.True(host.Get<Button>("btnOk").Visible);
                 Assert.Empty(Process.GetProcessesByName("ffmpeg"));
+
+                // The next run measures its own clip, not the cancelled one.
+                host.Get<TextBox>("tbx_videoInput").Text = PanelHost.MakeClip("clip 10s.mp4", 10, "320x240");
+                host.Get<Label>("lbl_endTime").Text = "00:00:01";
+                host.Click("btnOk");
+                Assert.True(PanelHost.WaitFor(() => host.Get<Label>("lbl_message").Text.Contains("完成"), 60000));
+                Assert.Equal(10, host.Get<ProgressBar>("progressBar").Maximum);
             }
         }
 
