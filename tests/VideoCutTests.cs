@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
-using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -61,6 +61,24 @@ namespace VideoCompress.Client.Tests
                 host.Click("btnOk");
                 Assert.True(PanelHost.WaitFor(() => host.Get<Label>("lbl_message").Text.Contains("完成"), 60000));
                 Assert.Equal(10, host.Get<ProgressBar>("progressBar").Maximum);
+            }
+        }
+
+        [Fact]
+        public void DroppingAVideoSetsInputAndOutputAndOtherFilesAreIgnored()
+        {
+            string input = PanelHost.MakeClip("clip 10s.mp4", 10, "320x240");
+            using (PanelHost host = new PanelHost())
+            {
+                TextBox tbx = host.Get<TextBox>("tbx_videoInput");
+                MethodInfo onDragDrop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string file in new[] { Path.ChangeExtension(input, ".txt"), input })
+                {
+                    DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
+                    onDragDrop.Invoke(tbx, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link) });
+                    Assert.Equal(file == input ? input : "", tbx.Text);
+                }
+                Assert.Equal(Path.Combine(Path.GetDirectoryName(input), "clip 10s_output.mp4"), host.Get<TextBox>("tbx_videoOutput").Text);
             }
         }
 
