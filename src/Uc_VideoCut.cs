@@ -49,10 +49,16 @@ namespace VideoCompress.Client
 
         string runType = "视频裁剪";
         /// <summary>
-        /// Duration in whole seconds and the progress bar maximum. 0 means not yet known.
+        /// The progress bar maximum in whole seconds: the video's duration, then the length of the
+        /// cut range once the cut starts. 0 means not yet known.
         /// </summary>
         int max = 0;
         int type = 1; //1获取视频时长，2开始转换
+        /// <summary>
+        /// 当前的裁剪运行及其任务，取消和判断结束用
+        /// </summary>
+        Execute execute;
+        Task cutTask;
 
         Uc_VideoPlayer uc_VideoPlayer = new Uc_VideoPlayer();
 
@@ -158,13 +164,10 @@ namespace VideoCompress.Client
             timer.Stop();
             btnStop.Text = "正在停止...";
             btnStop.Enabled = false;
-            List<Process> ps = Process.GetProcessesByName("ffmpeg").ToList<Process>();
-            if (ps.Count > 0)
+            // Only this panel's own ffmpeg run is ended.
+            if (execute != null)
             {
-                foreach (Process p in ps)
-                {
-                    p.Kill();
-                }
+                execute.Kill();
             }
             SetStartBtnShow();
             this.lbl_message.Text = string.Empty;
@@ -198,7 +201,7 @@ namespace VideoCompress.Client
                 tbx_videoInput.Text = dialog.FileName;
                 // The output name is derived from the input: "C:\v\a.mp4" becomes
                 // "C:\v\a_output.mp4".
-                this.tbx_videoOutput.Text = tbx_videoInput.Text.Replace(Path.GetExtension(tbx_videoInput.Text), "_output" + Path.GetExtension(tbx_videoInput.Text));
+                this.tbx_videoOutput.Text = Path.ChangeExtension(tbx_videoInput.Text, null) + "_output" + Path.GetExtension(tbx_videoInput.Text);
 
                 if (!String.IsNullOrWhiteSpace(tbx_videoInput.Text.Trim()))
                 {
@@ -233,9 +236,13 @@ namespace VideoCompress.Client
             }
             else if (type == 2)
             {
+                // Read before the log, so that a run that printed "overhead" and then ended is
+                // not taken for a failure.
+                bool ended = cutTask.IsCompleted;
                 this.UpdateProcess();
-                // Completion is detected only by "overhead" appearing in the shared log. The log
-                // is then saved and cleared so the next run starts from an empty log.
+                // Completion is detected by "overhead" appearing in the shared log. The log is
+                // then saved and cleared so the next run starts from an empty log. A run that
+                // ends without it has failed.
                 if (RunTimeLogs.Logs?.Contains("overhead") ?? false)
                 {
                     timer.Stop();
@@ -248,6 +255,14 @@ namespace VideoCompress.Client
                     SetStartBtnShow();
                     lbl_openFolder.Visible = true;
                 }
+                else if (ended)
+                {
+                    timer.Stop();
+                    lbl_message.Text = "[" + Path.GetFileName(tbx_videoInput.Text.Trim()) + "]" + runType + "失败！";
+                    lbl_message.ForeColor = Color.Red;
+                    LogHelper.WriteTxt("VideoCut", RunTimeLogs.Logs);
+                    SetStartBtnShow();
+                }
             }
         }
 
@@ -256,10 +271,10 @@ namespace VideoCompress.Client
             // Only the first dropped file is used. Its extension must appear in the supported
             // suffix list.
             string pathName = ((Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString();
-            if (Config.SupportedVideoSuffixes.Contains(Path.GetExtension(pathName)))
+            if (Config.SupportedVideoSuffixes.Split(';').Contains("*" + Path.GetExtension(pathName)))
             {
                 tbx_videoInput.Text = pathName;
-                this.tbx_videoOutput.Text = tbx_videoInput.Text.Replace(Path.GetExtension(tbx_videoInput.Text), "_output" + Path.GetExtension(tbx_videoInput.Text));
+                this.tbx_videoOutput.Text = Path.ChangeExtension(tbx_videoInput.Text, null) + "_output" + Path.GetExtension(tbx_videoInput.Text);
 
                 if (!String.IsNullOrWhiteSpace(tbx_videoInput.Text.Trim()))
                 {
@@ -383,6 +398,9 @@ namespace VideoCompress.Client
             if (CheckTimeCut(out startTime, out endTime))
             {
                 cmd = new VideoConfig(Config.FFmpegPath, tbx_videoInput.Text.Trim(), tbx_videoOutput.Text.Trim(), startTime, endTime).VideoCutCmd;
+                // ffmpeg's time= counts from the start mark, so progress is measured against the range.
+                max = (int)(TimeSpan.Parse(endTime) - TimeSpan.Parse(startTime)).TotalSeconds;
+                progressBar.Maximum = max;
             }
             else
             {
@@ -405,7 +423,8 @@ namespace VideoCompress.Client
             {
                 runType = "视频裁剪";
                 SetMessage();
-                Task.Run(() => new Execute(cmd, "VideoCut").RunCmd());
+                execute = new Execute(cmd, "VideoCut");
+                cutTask = Task.Run(execute.RunCmd);
             }
             catch (Exception ex)
             {

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -47,20 +48,24 @@ namespace VideoCompress.Client.Tests
                 host.Get<Label>("lbl_endTime").Text = "00:00:39";
                 host.Click("btnOk");
                 Assert.True(PanelHost.WaitFor(() => host.Get<Button>("btnStop").Visible && File.Exists(output), 30000));
+                // Another program's ffmpeg must outlive this panel's cancel.
+                using (Process other = Process.Start(new ProcessStartInfo("ffmpeg", "-nostdin -v error -re -f lavfi -i testsrc=duration=30 -f null -") { UseShellExecute = false }))
+                {
+                    host.Click("btnStop");
 
-                host.Click("btnStop");
+                    PanelHost.Pump(500);
+                    Assert.False(File.Exists(output));
+                    Assert.True(host.Get<Button>("btnOk").Visible);
+                    Assert.Equal(new[] { other.Id }, Process.GetProcessesByName("ffmpeg").Select(p => p.Id));
+                    other.Kill();
+                }
 
-                PanelHost.Pump(500);
-                Assert.False(File.Exists(output));
-                Assert.True(host.Get<Button>("btnOk").Visible);
-                Assert.Empty(Process.GetProcessesByName("ffmpeg"));
-
-                // The next run measures its own clip, not the cancelled one.
+                // The next run follows its own cut range, not the cancelled clip.
                 host.Get<TextBox>("tbx_videoInput").Text = PanelHost.MakeClip("clip 10s.mp4", 10, "320x240");
                 host.Get<Label>("lbl_endTime").Text = "00:00:01";
                 host.Click("btnOk");
                 Assert.True(PanelHost.WaitFor(() => host.Get<Label>("lbl_message").Text.Contains("完成"), 60000));
-                Assert.Equal(10, host.Get<ProgressBar>("progressBar").Maximum);
+                Assert.Equal(1, host.Get<ProgressBar>("progressBar").Maximum);
             }
         }
 
@@ -72,7 +77,7 @@ namespace VideoCompress.Client.Tests
             {
                 TextBox tbx = host.Get<TextBox>("tbx_videoInput");
                 MethodInfo onDragDrop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (string file in new[] { Path.ChangeExtension(input, ".txt"), input })
+                foreach (string file in new[] { Path.ChangeExtension(input, ".txt"), Path.ChangeExtension(input, null), input })
                 {
                     DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
                     onDragDrop.Invoke(tbx, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link) });
