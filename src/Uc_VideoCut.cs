@@ -175,13 +175,13 @@ namespace VideoCompress.Client
             progressBar.Value = 0;
             // The partial output is removed only after the kill. Any failure, such as the file
             // still being open, is swallowed.
-            DeleteOutPutFile();
+            DeleteOutputFile();
         }
 
         /// <summary>
         /// 删除输出文件
         /// </summary>
-        private void DeleteOutPutFile()
+        private void DeleteOutputFile()
         {
             try
             {
@@ -239,7 +239,7 @@ namespace VideoCompress.Client
                 // Read before the log, so that a run that printed "overhead" and then ended is
                 // not taken for a failure.
                 bool ended = cutTask.IsCompleted;
-                this.UpdateProcess();
+                this.UpdateProgress();
                 // Completion is detected by "overhead" appearing in the shared log. The log is
                 // then saved and cleared so the next run starts from an empty log. A run that
                 // ends without it has failed.
@@ -357,7 +357,7 @@ namespace VideoCompress.Client
         /// <summary>
         /// 不断的获取转换进度百分比
         /// </summary>
-        private void UpdateProcess()
+        private void UpdateProgress()
         {
             if (RunTimeLogs.Logs.Contains("\n") && RunTimeLogs.Logs.Contains("time="))
             {
