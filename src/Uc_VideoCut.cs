@@ -93,9 +93,8 @@ namespace VideoCompress.Client
 
             foreach (var c in gbx_cutVideo.Controls)
             {
-                if (c is TextBox)
+                if (c is TextBox tb)
                 {
-                    TextBox tb = (TextBox)c;
                     if (string.IsNullOrWhiteSpace(tb.Text))
                     {
                         MessageBox.Show("时间输入错误，不可有空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -106,8 +105,7 @@ namespace VideoCompress.Client
                         MessageBox.Show("时间输入错误，长度超过两位数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
-                    int result = 0;
-                    if (!int.TryParse(tb.Text, out result))
+                    if (!int.TryParse(tb.Text, out _))
                     {
                         MessageBox.Show("时间输入错误，只能输入数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
@@ -171,7 +169,7 @@ namespace VideoCompress.Client
             }
             SetStartBtnShow();
             this.lbl_message.Text = string.Empty;
-            this.lbl_progress.Text = 0.ToString() + "%";
+            this.lbl_progress.Text = "0%";
             progressBar.Value = 0;
             // The partial output is removed only after the kill. Any failure, such as the file
             // still being open, is swallowed.
@@ -185,8 +183,7 @@ namespace VideoCompress.Client
         {
             try
             {
-                string fileDic = tbx_videoOutput.Text.Trim();
-                File.Delete(fileDic);
+                File.Delete(tbx_videoOutput.Text.Trim());
             }
             catch { }
         }
@@ -376,7 +373,7 @@ namespace VideoCompress.Client
                         // the label shows 50%.
                         string d = log.Replace("time=", "$").Split('$')[1].Substring(0, 8);//时间
                         DateTime dt = DateTime.Parse(d);
-                        int secs = Convert.ToInt32(dt.Hour) * 3600 + Convert.ToInt32(dt.Minute) * 60 + Convert.ToInt32(dt.Second);
+                        int secs = dt.Hour * 3600 + dt.Minute * 60 + dt.Second;
                         progressBar.Value = secs;
                         lbl_progress.Text = Math.Round((secs / (double)max) * 100, 2).ToString() + "%";
                     }
